@@ -1,0 +1,68 @@
+using System;
+public class Reset : UnityEngine.MonoBehaviour
+{
+	private UnityEngine.Transform punto_reset;
+	public float tiempo_de_vida;
+	private float tiempo_desactivar;
+	public virtual void Start()
+	{
+		// Start runs only on the first activation; later reuses rely on RestaurarTiempoDesactivar
+		// to push the deadline forward.
+		tiempo_desactivar = tiempo_de_vida + UnityEngine.Time.time;
+	}
+	public virtual void Update()
+	{
+		if (UnityEngine.Time.time > tiempo_desactivar)
+		{
+			Resetear();
+		}
+	}
+	public virtual void Resetear()
+	{
+		// Velocity is cleared so the object is still when parked, and the next OnEnable sets it
+		// fresh.
+		if (GetComponent<Rigidbody>())
+		{
+			GetComponent<Rigidbody>().velocity = UnityEngine.Vector3.zero;
+		}
+		// Objects with no reset point were not made by a pool, so they are destroyed rather than
+		// returned.
+		if (punto_reset == null)
+		{
+			UnityEngine.Object.Destroy(this.gameObject);
+		}
+		else
+		{
+			transform.position = punto_reset.position;
+			transform.parent = punto_reset.transform;
+		}
+		// The three blocks zero the local rotation one axis at a time, so the next spawn starts
+		// from the spawn point's orientation.
+		int temp_0 = 0;
+		UnityEngine.Vector3 temp_2 = transform.localEulerAngles;
+		float temp_1;
+		temp_2.x = temp_1 = temp_0;
+		transform.localEulerAngles = temp_2;
+		int temp_3 = 0;
+		UnityEngine.Vector3 temp_5 = transform.localEulerAngles;
+		float temp_4;
+		temp_5.y = temp_4 = temp_3;
+		transform.localEulerAngles = temp_5;
+		int temp_6 = 0;
+		UnityEngine.Vector3 temp_8 = transform.localEulerAngles;
+		float temp_7;
+		temp_8.z = temp_7 = temp_6;
+		transform.localEulerAngles = temp_8;
+		gameObject.SetActive(false);
+	}
+	public virtual void EstablecerPuntoReset(UnityEngine.GameObject p)
+	{
+		punto_reset = p.transform;
+	}
+	public virtual void RestaurarTiempoDesactivar()
+	{
+		// The pool calls this before each reuse; without it, the old deadline would already have
+		// passed and the object would reset on its first frame.
+		tiempo_desactivar = tiempo_de_vida + UnityEngine.Time.time;
+	}
+}

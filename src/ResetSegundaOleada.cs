@@ -1,0 +1,62 @@
+using System;
+public class ResetSegundaOleada : UnityEngine.MonoBehaviour
+{
+	private UnityEngine.Transform punto_reset;
+	public float tiempo_de_vida;
+	private float tiempo_desactivar;
+	public virtual void Start()
+	{
+		// Start only covers the first activation; the pool resets the timer on every later reuse.
+		tiempo_desactivar = tiempo_de_vida + UnityEngine.Time.time;
+	}
+	public virtual void Update()
+	{
+		if (UnityEngine.Time.time > tiempo_desactivar)
+		{
+			Resetear();
+		}
+	}
+	public virtual void Resetear()
+	{
+		if (GetComponent<Rigidbody>())
+		{
+			GetComponent<Rigidbody>().velocity = UnityEngine.Vector3.zero;
+		}
+		// Objects with no reset point are destroyed; pooled ones are parked back under their spawn
+		// point.
+		if (punto_reset == null)
+		{
+			UnityEngine.Object.Destroy(this.gameObject);
+		}
+		else
+		{
+			transform.position = punto_reset.position;
+			transform.parent = punto_reset.transform;
+		}
+		// These steps zero the local Euler angles on all three axes before deactivating.
+		int temp_0 = 0;
+		UnityEngine.Vector3 temp_2 = transform.localEulerAngles;
+		float temp_1;
+		temp_2.x = temp_1 = temp_0;
+		transform.localEulerAngles = temp_2;
+		int temp_3 = 0;
+		UnityEngine.Vector3 temp_5 = transform.localEulerAngles;
+		float temp_4;
+		temp_5.y = temp_4 = temp_3;
+		transform.localEulerAngles = temp_5;
+		int temp_6 = 0;
+		UnityEngine.Vector3 temp_8 = transform.localEulerAngles;
+		float temp_7;
+		temp_8.z = temp_7 = temp_6;
+		transform.localEulerAngles = temp_8;
+		gameObject.SetActive(false);
+	}
+	public virtual void EstablecerPuntoReset(UnityEngine.GameObject p)
+	{
+		punto_reset = p.transform;
+	}
+	public virtual void RestaurarTiempoDesactivar()
+	{
+		tiempo_desactivar = tiempo_de_vida + UnityEngine.Time.time;
+	}
+}

@@ -1,0 +1,4 @@
+public class VariablesGlobales : UnityEngine.MonoBehaviour
+{
+	public static int puntuacion;
+}
