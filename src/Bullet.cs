@@ -5,6 +5,6 @@ public class Bullet : UnityEngine.MonoBehaviour
 	{
 		// Fires along the bullet's local forward axis, which the pool copied from the firing
 		// point's rotation.
-		GetComponent<Rigidbody>().velocity = transform.TransformDirection(new UnityEngine.Vector3(0f, 0f, velocidad));
+		GetComponent<UnityEngine.Rigidbody>().velocity = transform.TransformDirection(new UnityEngine.Vector3(0f, 0f, velocidad));
 	}
 }

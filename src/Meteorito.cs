@@ -5,6 +5,6 @@ public class Meteorito : UnityEngine.MonoBehaviour
 	{
 		// Drives the meteor along negative world X each time it is enabled, so every pool reuse
 		// restarts the motion at the same speed.
-		GetComponent<Rigidbody>().velocity = ((-UnityEngine.Vector3.right) * velocidad);
+		GetComponent<UnityEngine.Rigidbody>().velocity = ((-UnityEngine.Vector3.right) * velocidad);
 	}
 }

@@ -21,9 +21,9 @@ public class Reset : UnityEngine.MonoBehaviour
 	{
 		// Velocity is cleared so the object is still when parked, and the next OnEnable sets it
 		// fresh.
-		if (GetComponent<Rigidbody>())
+		if (GetComponent<UnityEngine.Rigidbody>())
 		{
-			GetComponent<Rigidbody>().velocity = UnityEngine.Vector3.zero;
+			GetComponent<UnityEngine.Rigidbody>().velocity = UnityEngine.Vector3.zero;
 		}
 		// Objects with no reset point were not made by a pool, so they are destroyed rather than
 		// returned.

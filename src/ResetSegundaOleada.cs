@@ -18,9 +18,9 @@ public class ResetSegundaOleada : UnityEngine.MonoBehaviour
 	}
 	public virtual void Resetear()
 	{
-		if (GetComponent<Rigidbody>())
+		if (GetComponent<UnityEngine.Rigidbody>())
 		{
-			GetComponent<Rigidbody>().velocity = UnityEngine.Vector3.zero;
+			GetComponent<UnityEngine.Rigidbody>().velocity = UnityEngine.Vector3.zero;
 		}
 		// Objects with no reset point are destroyed; pooled ones are parked back under their spawn
 		// point.
