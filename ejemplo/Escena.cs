@@ -92,7 +92,7 @@ public class Escena
 	/// <summary>
 	/// A pooled object's prefab, kept off: a Rigidbody, a Collider and a Reset.
 	/// </summary>
-	public static UnityEngine.GameObject Prefab(string nombre, float tiempo_de_vida)
+	private static UnityEngine.GameObject Prefab(string nombre, float tiempo_de_vida)
 	{
 		UnityEngine.GameObject o = Objeto(nombre, 0f, -50f);
 		o.SetActive(false);

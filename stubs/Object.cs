@@ -38,15 +38,7 @@ namespace UnityEngine
 		public static void Destroy(Object obj)
 		{
 			obj.destroyed = true;
-			GameObject g = obj as GameObject;
-			if (g != null)
-			{
-				Host.Objects.Remove(g);
-				foreach (Component c in g.components)
-				{
-					c.destroyed = true;
-				}
-			}
+			Host.Objects.Remove(obj as GameObject);
 		}
 		public static implicit operator bool(Object exists)
 		{

@@ -148,6 +148,7 @@ public class Trabajos
 		UnityEngine.Host.Run(0.02f);
 		UnityEngine.GameObject meteorito = Escena.EnJuego<Meteorito>()[0];
 		UnityEngine.GameObject barra = UnityEngine.GameObject.Find("BarraVida");
+		// A collision with what is not the Player costs nothing.
 		meteorito.SendMessage("OnCollisionEnter", new UnityEngine.Collision(meteorito));
 		UnityEngine.Host.Run(0.02f);
 		Xunit.Assert.Equal(100, VidaEnemigo.vida);
