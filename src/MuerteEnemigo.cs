@@ -6,15 +6,10 @@ public class MuerteEnemigo : UnityEngine.MonoBehaviour
 	private int count;
 	public int gold;
 	public int ActivarArma;
-	public MuerteEnemigo()
-	{
-		// ActivarArma selects the weapon, and with it the hits needed and the fire rate; a missing
-		// key reads as 0.
-		ActivarArma = UnityEngine.PlayerPrefs.GetInt("ActivarArma");
-	}
 	public virtual void Awake()
 	{
 		script_reset = (Reset)GetComponent(typeof(Reset));
+		Main();
 	}
 	public virtual void Start()
 	{
@@ -134,6 +129,8 @@ public class MuerteEnemigo : UnityEngine.MonoBehaviour
 	}
 	public virtual void Main()
 	{
+		// ActivarArma selects the weapon, and with it the hits needed and the fire rate; a missing
+		// key reads as 0.
 		ActivarArma = UnityEngine.PlayerPrefs.GetInt("ActivarArma");
 	}
 }

@@ -14,8 +14,8 @@ public class disparador : UnityEngine.MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		// Each touch is tested against the fire button; the phase check reads only touch 0, so
-		// firing happens only once that touch has moved past Began.
+		// Each touch is tested against the fire button, and fires only once it has moved past
+		// Began.
 		for (int i = 0; i < UnityEngine.Input.touchCount; i++)
 		{
 			// The weapon sets the cooldown: 0 waits 0.5 s, 1 waits 0.2 s, 2 waits 0.9 s and 3
@@ -24,7 +24,7 @@ public class disparador : UnityEngine.MonoBehaviour
 			{
 				if (UnityEngine.Input.touchCount > 0)
 				{
-					if (UnityEngine.Input.GetTouch(0).phase > UnityEngine.TouchPhase.Began)
+					if (UnityEngine.Input.GetTouch(i).phase > UnityEngine.TouchPhase.Began)
 					{
 						if ((BotonMenu.HitTest(UnityEngine.Input.GetTouch(i).position)) && (UnityEngine.Time.time > next_fire_time))
 						{
@@ -40,7 +40,7 @@ public class disparador : UnityEngine.MonoBehaviour
 				{
 					if (UnityEngine.Input.touchCount > 0)
 					{
-						if (UnityEngine.Input.GetTouch(0).phase > UnityEngine.TouchPhase.Began)
+						if (UnityEngine.Input.GetTouch(i).phase > UnityEngine.TouchPhase.Began)
 						{
 							if ((BotonMenu.HitTest(UnityEngine.Input.GetTouch(i).position)) && (UnityEngine.Time.time > next_fire_time))
 							{
@@ -56,7 +56,7 @@ public class disparador : UnityEngine.MonoBehaviour
 					{
 						if (UnityEngine.Input.touchCount > 0)
 						{
-							if (UnityEngine.Input.GetTouch(0).phase > UnityEngine.TouchPhase.Began)
+							if (UnityEngine.Input.GetTouch(i).phase > UnityEngine.TouchPhase.Began)
 							{
 								if ((BotonMenu.HitTest(UnityEngine.Input.GetTouch(i).position)) && (UnityEngine.Time.time > next_fire_time))
 								{
@@ -72,7 +72,7 @@ public class disparador : UnityEngine.MonoBehaviour
 						{
 							if (UnityEngine.Input.touchCount > 0)
 							{
-								if (UnityEngine.Input.GetTouch(0).phase > UnityEngine.TouchPhase.Began)
+								if (UnityEngine.Input.GetTouch(i).phase > UnityEngine.TouchPhase.Began)
 								{
 									if ((BotonMenu.HitTest(UnityEngine.Input.GetTouch(i).position)) && (UnityEngine.Time.time > next_fire_time))
 									{

@@ -67,13 +67,18 @@ namespace UnityEngine
 	}
 
 	/// <summary>
-	/// Kept in memory; a missing key reads 0.
+	/// Kept in memory; a missing key reads 0. As in the engine, it may not be used from a
+	/// behaviour's constructor.
 	/// </summary>
 	public static class PlayerPrefs
 	{
 		private static readonly Dictionary<string, int> values = new Dictionary<string, int>();
 		public static int GetInt(string key)
 		{
+			if (Host.constructing)
+			{
+				throw new System.InvalidOperationException("PlayerPrefs.GetInt may not be called from a MonoBehaviour constructor");
+			}
 			int value;
 			values.TryGetValue(key, out value);
 			return value;
@@ -131,6 +136,10 @@ namespace UnityEngine
 		/// The labels that the last frame drew.
 		/// </summary>
 		public static readonly List<string> Labels = new List<string>();
+		/// <summary>
+		/// True while AddComponent runs a behaviour's constructor.
+		/// </summary>
+		internal static bool constructing;
 		private static readonly List<KeyValuePair<float, System.Collections.IEnumerator>> coroutines = new List<KeyValuePair<float, System.Collections.IEnumerator>>();
 		public static void Reset()
 		{

@@ -97,7 +97,16 @@ namespace UnityEngine
 		}
 		public T AddComponent<T>() where T : Component, new()
 		{
-			T c = new T();
+			Host.constructing = true;
+			T c;
+			try
+			{
+				c = new T();
+			}
+			finally
+			{
+				Host.constructing = false;
+			}
 			c.gameObject = this;
 			components.Add(c);
 			return c;
