@@ -34,21 +34,15 @@ public class ResetSegundaOleada : UnityEngine.MonoBehaviour
 			transform.parent = punto_reset.transform;
 		}
 		// These steps zero the local Euler angles on all three axes before deactivating.
-		int temp_0 = 0;
-		UnityEngine.Vector3 temp_2 = transform.localEulerAngles;
-		float temp_1;
-		temp_2.x = temp_1 = temp_0;
-		transform.localEulerAngles = temp_2;
-		int temp_3 = 0;
-		UnityEngine.Vector3 temp_5 = transform.localEulerAngles;
-		float temp_4;
-		temp_5.y = temp_4 = temp_3;
-		transform.localEulerAngles = temp_5;
-		int temp_6 = 0;
-		UnityEngine.Vector3 temp_8 = transform.localEulerAngles;
-		float temp_7;
-		temp_8.z = temp_7 = temp_6;
-		transform.localEulerAngles = temp_8;
+		UnityEngine.Vector3 angulos = transform.localEulerAngles;
+		angulos.x = 0f;
+		transform.localEulerAngles = angulos;
+		angulos = transform.localEulerAngles;
+		angulos.y = 0f;
+		transform.localEulerAngles = angulos;
+		angulos = transform.localEulerAngles;
+		angulos.z = 0f;
+		transform.localEulerAngles = angulos;
 		gameObject.SetActive(false);
 	}
 	public virtual void EstablecerPuntoReset(UnityEngine.GameObject p)
