@@ -18,8 +18,8 @@ public class MovimientoPeriodico : UnityEngine.MonoBehaviour
 		// Sine keeps x within posicion_inicial.x plus or minus rango; for example, with rango 2
 		// and start x 5, x ranges from 3 to 7.
 		float nueva_posicion = UnityEngine.Mathf.Sin(UnityEngine.Time.time * velocidad) * rango + posicion_inicial.x;
-		UnityEngine.Vector3 temp_0 = transform.position;
-		temp_0.x = nueva_posicion;
-		transform.position = temp_0;
+		UnityEngine.Vector3 posicion = transform.position;
+		posicion.x = nueva_posicion;
+		transform.position = posicion;
 	}
 }

@@ -18,40 +18,40 @@ public class VidaEnemigo : UnityEngine.MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		UnityEngine.GameObject temp_0 = UnityEngine.GameObject.Find(nombreEscena);
+		UnityEngine.GameObject barra = UnityEngine.GameObject.Find(nombreEscena);
 		// Maps health to a bar image in bands of 20; for example, 70 shows v80, and 0 or less
 		// shows v00 and loads "Perder".
 		if (vida > 80)
 		{
-			temp_0.guiTexture.texture = v100;
+			barra.guiTexture.texture = v100;
 		}
 		else
 		{
 			if (vida > 60)
 			{
-				temp_0.guiTexture.texture = v80;
+				barra.guiTexture.texture = v80;
 			}
 			else
 			{
 				if (vida > 40)
 				{
-					temp_0.guiTexture.texture = v60;
+					barra.guiTexture.texture = v60;
 				}
 				else
 				{
 					if (vida > 20)
 					{
-						temp_0.guiTexture.texture = v40;
+						barra.guiTexture.texture = v40;
 					}
 					else
 					{
 						if (vida > 0)
 						{
-							temp_0.guiTexture.texture = v20;
+							barra.guiTexture.texture = v20;
 						}
 						else
 						{
-							temp_0.guiTexture.texture = v00;
+							barra.guiTexture.texture = v00;
 							UnityEngine.Application.LoadLevel("Perder");
 						}
 					}
